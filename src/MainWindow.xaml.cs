@@ -86,7 +86,7 @@ namespace WpfApplication2
             }
         }
         private static int totalNumber = 0;
-        private static TimeSpan totalDuration = new TimeSpan(0);
+        private static TimeSpan totalDuration = TimeSpan.Zero;
     }
 
     class BusinessMeeting : Meeting
